@@ -112,7 +112,7 @@ public class IA_gato : MonoBehaviour {
 		bool dc = true;
 		// The default idle (animacao 2) is used only when no action flag is set and entrou shows
 		// that no floor walk is running.
-		if(entrou == dc & clicoupata == false & clicoupataorelha == false & comer == false & beber == false & deitar == false & deitado == false & cInicio == false & chamando == false & chamou == false & brincarB == false & Bolinha.segurando == false & play == false & arranhar == false)
+		if(entrou == dc & cutucada == false & clicoupata == false & clicoupataorelha == false & comer == false & beber == false & deitar == false & deitado == false & cInicio == false & chamando == false & chamou == false & brincarB == false & Bolinha.segurando == false & play == false & arranhar == false)
 			animacao = 2;
 
 		if(clicoupata == false & clicoupataorelha == false & comer == false & deitar == false & deitado == false & cInicio == false & sentado == false & chamando == false & chamou == false & brincarB == false & Bolinha.segurando == false & play == false & beber == false & arranhar == false)
