@@ -15,7 +15,7 @@ public class Bolinha : MonoBehaviour {
 		
 	public float tempo;
 	public string resultado;
-	public int temposegurando;
+	public float temposegurando;
 
 	public static bool segurando;
 	public static bool soltarbola;
@@ -91,7 +91,7 @@ public class Bolinha : MonoBehaviour {
 			{
 				// At about 61 per second, the cap of 200 is reached after roughly 3.3 seconds of
 				// counting.
-				temposegurando = (int)(temposegurando + 61 *Time.deltaTime);
+				temposegurando = temposegurando + 61 *Time.deltaTime;
 				bolinha.rigidbody.AddForce(0, (350 *Time.deltaTime), (690 *Time.deltaTime));
 				massa -=Time.deltaTime ;
 			} 

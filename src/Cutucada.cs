@@ -28,7 +28,7 @@ public class Cutucada : MonoBehaviour {
 	{
 		bool verdadeiro = true;
 		// click marks the cat as busy; while it is set, most object clicks below are ignored.
-		if(IA_gato.deitado == verdadeiro || IA_gato.dormindo == verdadeiro || IA_gato.deitar == verdadeiro || IA_gato.deitar == verdadeiro || IA_gato.chamando == verdadeiro || IA_gato.clicoupata == verdadeiro || IA_gato.comer == verdadeiro || IA_gato.chamou == verdadeiro || IA_gato.brincarB == verdadeiro)
+		if(IA_gato.deitado == verdadeiro || IA_gato.dormindo == verdadeiro || IA_gato.deitar == verdadeiro || IA_gato.beber == verdadeiro || IA_gato.chamando == verdadeiro || IA_gato.clicoupata == verdadeiro || IA_gato.comer == verdadeiro || IA_gato.chamou == verdadeiro || IA_gato.brincarB == verdadeiro || IA_gato.arranhar == verdadeiro)
 			click = true;
 		else
 			click = false;
@@ -194,15 +194,16 @@ public class Cutucada : MonoBehaviour {
 				}
 			}
 			
-			// A click after the cat reaches the scratching post or start point ends that state and
-			// plays the end animation for 1.9 seconds.
+			// A click after the cat reaches the scratching post or start point sets chamando beside
+			// chamou: the end animation plays until the 1.9 timer, counted down twice a frame, clears
+			// both, and cInicio takes the cat home (at the start point it sits at once, in Idle03).
 			if(IA_gato.chamou == verdadeiro)
 				if(Input.GetButtonDown("Fire1"))
 			{
 				
 				
-				IA_gato.chamando = false;
-				IA_gato.chamou = false;
+				IA_gato.chamando = true;
+				IA_gato.chamou = true;
 				IA_gato.cInicio = true;
 				IA_gato.tempocutucada = 1.9f;
 				

@@ -671,7 +671,7 @@ public class IA_gato : MonoBehaviour {
 	
 	public virtual void OnMouseOver () 
 	{
-			if(Input.GetButtonDown("Fire1"))
+			if(Input.GetButtonDown("Fire1") & Cutucada.click == false)
 			{
 				cutucada = true;
 				tempocutucada = 1.7f;

@@ -51,14 +51,14 @@ using System;
 	[NonSerialized]  static public string AranhaCheia;
 	
 	/// <summary>
-	/// Each flag is read back from PlayerPrefs; a missing key reads as 0, so on first run all three
-	/// flags end up false and no text block runs.
+	/// Each flag is read back from PlayerPrefs; a missing key reads as 0, except "brasil", so on
+	/// first run Portuguese is the language.
 	/// </summary>
 	public void Start () {
-		// This value is overwritten two lines below, so it has no effect on the result.
+		// Portuguese by default: this value is what "brasil" reads as until a flag is saved.
 		brasil = true;
 		ingles = PlayerPrefs.GetInt ("ingles") == 1;
-		brasil = PlayerPrefs.GetInt ("brasil") == 1;
+		brasil = PlayerPrefs.GetInt ("brasil", System.Convert.ToInt32 (brasil)) == 1;
 		espanha = PlayerPrefs.GetInt ("espanha") == 1;
 	}
 	

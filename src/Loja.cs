@@ -188,7 +188,7 @@ public class Loja : MonoBehaviour {
  				if(LiberarItem.NivelPub >= 6)
 				{
  					if(GUI.Button(new Rect(530,160,100,80),""))
- 						compraveis.especie = 6;
+ 						compraveis.laco = 6;
  				}
 			}
 			if(pagina == 13)

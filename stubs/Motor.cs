@@ -108,11 +108,10 @@ namespace UnityEngine
 			}
 		}
 
-		public static int GetInt(string key)
+		public static int GetInt(string key, int defaultValue = 0)
 		{
 			int valor;
-			int.TryParse(GetString(key), out valor);
-			return valor;
+			return int.TryParse(GetString(key), out valor) ? valor : defaultValue;
 		}
 
 		public static void SetInt(string key, int value)

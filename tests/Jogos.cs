@@ -87,7 +87,11 @@ public class Jogos
 	[Fact]
 	public void IdiomaSalvoDaOsTextosDaLojaEOUltimoGanha()
 	{
+		Rodar("esperar 2", "clicar Loja 100 400");
+		Assert.True(Desenhado("Button", "Outros Jogos Pets"));
+
 		PlayerPrefs.SetInt("ingles", 1);
+		jogo = new Jogo();
 		Rodar("esperar 2", "clicar Loja 100 400");
 		Assert.True(Desenhado("Button", "More Games Pets"));
 
@@ -126,7 +130,8 @@ public class Jogos
 		GatoEm(Posicao("Inicio"));
 		Assert.Equal("Idle03", Clipe());
 
-		Rodar("clicar Agua", "esperar 420");
+		Rodar("clicar Agua", "esperar 5", "clicar Prato", "esperar 415");
+		Assert.False(IA_gato.comer);
 		GatoEm(Posicao("Agua"));
 		Assert.Equal("eating", Clipe());
 	}
@@ -201,10 +206,12 @@ public class Jogos
 	}
 
 	[Fact]
-	public void OcupadoComendoIgnoraACama()
+	public void OcupadoComendoIgnoraACamaEACutucada()
 	{
 		Rodar("esperar 2", "clicar Prato", "esperar 400", "clicar Cama", "esperar 5");
 		Assert.False(IA_gato.deitar);
+		Assert.Equal("eating", Clipe());
+		Rodar("clicar Gato", "esperar 100");
 		Assert.Equal("eating", Clipe());
 	}
 
