@@ -12,10 +12,10 @@ public class Capsulabrincar : MonoBehaviour {
 
 	public virtual void Update (){
 		
-		bool dc = true;
+		bool verdadeiro = true;
 		// The capsule collider is on only while the ball game is active, so it cannot catch clicks
 		// or triggers at other times.
-		if(IA_gato.brincarB == dc)
+		if(IA_gato.brincarB == verdadeiro)
 			this.collider.enabled = true;
 		else
 			this.collider.enabled = false;

@@ -109,15 +109,15 @@ public class IA_gato : MonoBehaviour {
 	
 	public virtual void Update () 
 	{
-		bool dc = true;
+		bool verdadeiro = true;
 		// The default idle (animacao 2) is used only when no action flag is set and entrou shows
 		// that no floor walk is running.
-		if(entrou == dc & cutucada == false & clicoupata == false & clicoupataorelha == false & comer == false & beber == false & deitar == false & deitado == false & cInicio == false & chamando == false & chamou == false & brincarB == false & Bolinha.segurando == false & play == false & arranhar == false)
+		if(entrou == verdadeiro & cutucada == false & clicoupata == false & clicoupataorelha == false & comer == false & beber == false & deitar == false & deitado == false & cInicio == false & chamando == false & chamou == false & brincarB == false & Bolinha.segurando == false & play == false & arranhar == false)
 			animacao = 2;
 
 		if(clicoupata == false & clicoupataorelha == false & comer == false & deitar == false & deitado == false & cInicio == false & sentado == false & chamando == false & chamou == false & brincarB == false & Bolinha.segurando == false & play == false & beber == false & arranhar == false)
 		{
-			if(clicouplano == dc)
+			if(clicouplano == verdadeiro)
 			{
 
 				
@@ -199,7 +199,7 @@ public class IA_gato : MonoBehaviour {
 		}
 	}
 		
-		if(brincarB == dc || brincarD == dc)
+		if(brincarB == verdadeiro || brincarD == verdadeiro)
 			brincar = true;
 		else
 			brincar = false;
@@ -315,7 +315,7 @@ public class IA_gato : MonoBehaviour {
 			}
 		
 	
-		if(brincarB == dc)
+		if(brincarB == verdadeiro)
 		{
 			DistV = transform.position - bolinha.transform.position;
 			// DistV runs from the target to the cat, so the rotation faces away; the 180 degree
@@ -324,31 +324,31 @@ public class IA_gato : MonoBehaviour {
 			
 		};
 		
-		if(cInicio == dc || chamando == dc)
+		if(cInicio == verdadeiro || chamando == verdadeiro)
 		{
 			DistV = transform.position - inicio.transform.position;
 			rotQ = Quaternion.LookRotation(DistV);
 		};
 		
-		if(arranhar == dc)
+		if(arranhar == verdadeiro)
 		{
 			DistV = transform.position - arranhador.transform.position;
 			rotQ = Quaternion.LookRotation(DistV);
 		};
 			
-			if(deitar == dc)
+			if(deitar == verdadeiro)
 		{
 			DistV = transform.position - cama.transform.position;
 			rotQ = Quaternion.LookRotation(DistV);
 		};
 		
-		if(comer == dc)
+		if(comer == verdadeiro)
 		{
 			DistV = transform.position - comidaRacao.transform.position;
 			rotQ = Quaternion.LookRotation(DistV);
 		};
 		
-		if(beber == dc)
+		if(beber == verdadeiro)
 		{
 			DistV = transform.position - comidaAgua.transform.position;
 			rotQ = Quaternion.LookRotation(DistV);
@@ -356,7 +356,7 @@ public class IA_gato : MonoBehaviour {
 			
 			
 		
-		if(comer == dc || deitar == dc || cInicio == dc || chamando == dc || brincarB == dc || beber == dc || arranhar == dc)
+		if(comer == verdadeiro || deitar == verdadeiro || cInicio == verdadeiro || chamando == verdadeiro || brincarB == verdadeiro || beber == verdadeiro || arranhar == verdadeiro)
 		{
 		
 		Quaternion rotacaoInicial  = transform.rotation;
@@ -369,7 +369,7 @@ public class IA_gato : MonoBehaviour {
 		
 		};
 		
-		if(comer == dc && comendo == false || beber == dc && comendo == false)
+		if(comer == verdadeiro && comendo == false || beber == verdadeiro && comendo == false)
 		{
 			// The checks are per axis, a box around the target and not a circle: within 0.1 on
 			// both x and z counts as arrived, and within 35 counts as close enough to walk.
@@ -398,7 +398,7 @@ public class IA_gato : MonoBehaviour {
 		}
 		
 		
-		if(deitar == dc)
+		if(deitar == verdadeiro)
 		{
 			if (DistV.x <= rminF & DistV.x >= -rminF & DistV.z <= rminF & DistV.z >= -rminF )
 			{
@@ -421,7 +421,7 @@ public class IA_gato : MonoBehaviour {
 			
 		}
 		
-		if(cInicio == dc)
+		if(cInicio == verdadeiro)
 		{	
 			if (DistV.x <= rminF & DistV.x >= -rminF & DistV.z <= rminF & DistV.z >= -rminF )
 			{
@@ -439,7 +439,7 @@ public class IA_gato : MonoBehaviour {
 		}
 		
 				
-		if(chamando == dc && chamou == false || arranhar == dc && chamou == false)
+		if(chamando == verdadeiro && chamou == false || arranhar == verdadeiro && chamou == false)
 		{
 
 			if (DistV.x <= rminF & DistV.x >= -rminF & DistV.z <= rminF & DistV.z >= -rminF )
@@ -460,7 +460,7 @@ public class IA_gato : MonoBehaviour {
 		}
 		
 		
-		if(brincarB == dc)
+		if(brincarB == verdadeiro)
 		{
 			// A ball on the floor is chased at gallop speed and swatted on arrival; a ball being
 			// held is walked toward and caught.
@@ -479,7 +479,7 @@ public class IA_gato : MonoBehaviour {
 			}	
 		
 		};
-			if(brincarB == dc && Bolinha.segurando == dc & play == false)
+			if(brincarB == verdadeiro && Bolinha.segurando == verdadeiro & play == false)
 			{
  
 				
@@ -501,7 +501,7 @@ public class IA_gato : MonoBehaviour {
 				
 			};
 			
-		if(cutucada == dc)
+		if(cutucada == verdadeiro)
 		{
 			
 			
@@ -509,7 +509,7 @@ public class IA_gato : MonoBehaviour {
 			
 			tempocutucada -= Time.deltaTime;
 		}
- 		if(chamou == dc)
+ 		if(chamou == verdadeiro)
 		{
 			
 			// At the post, the scratch start runs until the timer is nearly zero, then the scratch
@@ -530,20 +530,20 @@ public class IA_gato : MonoBehaviour {
 			}
 		}
 
-		if(chamando == dc && chamou == dc)
+		if(chamando == verdadeiro && chamou == verdadeiro)
 		{
 			animacao = 16;
 			tempocutucada -= Time.deltaTime;
 		}
 		
-		if(clicoupata == dc)
+		if(clicoupata == verdadeiro)
 		{
 			animacao = 8;
 		
 			tempocutucada -= Time.deltaTime ;
 			
 		}
-		if(clicoupataorelha == dc)
+		if(clicoupataorelha == verdadeiro)
 		{
 			animacao = 7;
 			tempocutucada -= Time.deltaTime;
@@ -551,25 +551,25 @@ public class IA_gato : MonoBehaviour {
 		}
 		
 		
-		if(comendo == dc)
+		if(comendo == verdadeiro)
 		{
 			tempocutucada -= Time.deltaTime;
 		}
 			
 		
-		if(deitado == dc)
+		if(deitado == verdadeiro)
 		{
 			
 			animacao = 3;
 			tempocutucada -= Time.deltaTime;
 		}
 		
-		if(dormindo == dc)
+		if(dormindo == verdadeiro)
 		{
 			animacao = 17;
 		}
 		
-			if(deitado == dc && tempocutucada <= 0)
+			if(deitado == verdadeiro && tempocutucada <= 0)
 				{
 					
 					dormindo  = true;
@@ -577,18 +577,18 @@ public class IA_gato : MonoBehaviour {
 		
 		
 
-		if(play == dc)
+		if(play == verdadeiro)
 		{
 			animacao = 6;
 			tempocutucada -= Time.deltaTime;
 		}
 		
-		if(play == dc && tempocutucada <= 0)
+		if(play == verdadeiro && tempocutucada <= 0)
 		{
 			Bolinha.soltarbola = true;
 		}
 		
-		if(comendo == dc && tempocutucada <= 0)
+		if(comendo == verdadeiro && tempocutucada <= 0)
 		{
 			comendo = false;
 			cInicio = true;
@@ -611,7 +611,7 @@ public class IA_gato : MonoBehaviour {
 			tempocutucada = 5;
 		}
 		
-		if(sentado == dc)
+		if(sentado == verdadeiro)
 		{
 			animacao = 2;
 		}
