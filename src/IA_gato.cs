@@ -137,10 +137,9 @@ public class IA_gato : MonoBehaviour {
 					
 					if (playerPlane.Raycast (ray, out hitdist)) 
 					{
-						Vector3 targetPoint = ray.GetPoint(hitdist);
 						targetPosition = ray.GetPoint(hitdist);
 						
-						Quaternion targetRotation = Quaternion.LookRotation(targetPoint - transform.position);
+						Quaternion targetRotation = Quaternion.LookRotation(targetPosition - transform.position);
 						
 						
 						transform.rotation = targetRotation;
