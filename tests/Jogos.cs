@@ -1,5 +1,5 @@
-// One short test a job of ../shared/design.md, each through exemplo's scene set-up and frame loop,
-// with the input given as the host takes it.
+// What the game does, each through exemplo's scene set-up and frame loop, with the input given as
+// the host takes it.
 using System;
 using System.Collections.Generic;
 using System.IO;
